@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+
+namespace TestDataGridViewRowStyle
+{
+    public class TypeChange
+    {
+        /// <summary>
+        /// 技术0.005秒时间，换算double(00.00)
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public double double_time50ms(double data)
+        {
+            double d1 = 0;
+            string ss1 = S_double_Zhengshu(data);
+            string ss2 = S_double_Xiaoshu(data);
+            int vv = Convert.ToInt32(ss2) / 50 * 50;
+            d1 = Convert.ToDouble(ss1 + "." + vv.ToString("00"));
+            return d1;
+        }
+        /// <summary>
+        /// double前2位,double后2位变50ms，+double如0.000(xxxx.xxx)
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public string sec_time50ms(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            string s1 = "";
+            string s2 = "";
+            string s3 = "";
+            try
+            {
+                ss1 = (Convert.ToInt32(ss[1]) / 50 * 50).ToString("000");
+                s1 = (Convert.ToInt32(ss[0]) / 60).ToString("00");
+                s2 = (Convert.ToInt32(ss[0]) % 60).ToString("00");
+                s3 = s1 + ":" + s2 + "." + ss1;
+            }
+            catch (Exception)
+            { 
+            
+            }
+            return s3.Substring(0,s3.Length-1);
+        }
+        /// <summary>
+        /// 小数位 50ms 换算 int
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public int I_double_xiaoshu50(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            int vv = Convert.ToInt32(ss[1]);
+            return vv;
+        }
+        /// <summary>
+        /// 正整数
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public string S_double_Zhengshu(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            return (ss[0]);
+        }
+        /// <summary>
+        /// 正整数
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public int I_double_Zhengshu(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            return Convert.ToInt32(ss[0]);
+        }
+        /// <summary>
+        /// 小数
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public string S_double_Xiaoshu(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            return ss[1];
+        }
+        /// <summary>
+        /// 小数
+        /// </summary>
+        /// <param name="data"></param>
+        /// <returns></returns>
+        static public int I_double_Xiaoshu(double data)
+        {
+            string ss1 = data.ToString("0.000");
+            string ss2 = ss1;
+            string[] ss;
+            ss = ss2.Split('.');
+            return Convert.ToInt32(ss[1]);
+        }
+        static public byte[] make_arr2Toarr1(byte[,] data,int TCnt)
+        {
+            int i, j, iCnt, jCnt;
+            int cnt;
+            if (data == null) { return null; }
+            byte[] b1 = new byte[data.GetLength(0) * data.GetLength(1)+32 ];
+            iCnt = data.GetLength(0);
+            jCnt = data.GetLength(1);
+            b1[0] = (byte)'X';
+            b1[1] = (byte)'W';
+            b1[2] = (byte)'Z';
+            b1[3] = (byte)'K';
+            b1[4] = 1;
+            b1[5] = 1;
+            b1[6] = (byte)TCnt;
+            b1[7] = 0;
+            cnt = iCnt;
+            cnt = 32 + iCnt * (TCnt + 4);
+            int xyz = cnt;
+            b1[8] = (byte)(cnt & 0xFF);
+            b1[9] = (byte)((cnt >> 8) & 0xFF);
+            b1[10] = (byte)((cnt >> 16) & 0xFF);
+            b1[11] = (byte)((cnt >> 24) & 0xFF);
+            cnt = iCnt;
+            b1[12] = (byte)(cnt&0xFF);
+            b1[13] = (byte)((cnt >> 8) & 0xFF);
+            b1[14] = (byte)((cnt >> 16) & 0xFF);
+            b1[15] = (byte)((cnt >> 24) & 0xFF);
+            cnt = 32;
+            for (i = 0; i < iCnt; i++)
+            {
+                for (j = 0; j < jCnt; j++)
+                {
+                    b1[cnt++] = data[i, j];
+
+                }
+
+            }
+            return b1;
+        }
+        /// <summary>
+        /// 从执行动作表生成2_维闪光表
+        /// </summary>
+        static public byte[,] make_2arr(System.Collections.Generic.List<Class_Stru> class_stru, int Match_cnt)
+        {
+            int k1 = class_stru.Count - 1;
+            int i, j, iJump, jMax;
+            i = 0;
+            iJump = 0;
+            jMax = 0;
+            jMax = (int)((class_stru[k1].NO_ + class_stru[k1].Time_Run + class_stru[k1].Time_Wait + (class_stru[k1].Time_ZhouQi + 2.0) * (class_stru[k1].Loop_Cnt + 2)) * 20);
+            byte[,] data2 = new byte[jMax, Match_cnt + 4];
+            int cnt1 = 0, cnt2 = 0;
+            int speed_V = 0;
+            int Address_start, Address_end;
+            int cnt1_zhouqi;
+            int cnt1_run, cnt1_wait;
+            int cnt21, cnt22;
+            int matchcnt2;
+            int jump111, iendPulse;
+            int iNo;
+            int Pulse_Cnt, jMaxIndex1, jMaxIndex2;
+
+            i = (int)(class_stru[0].NO_ * 20);
+            for (jMaxIndex1 = 0; jMaxIndex1 < i; jMaxIndex1++)
+            {
+                for (jMaxIndex2 = 0; jMaxIndex2 < Match_cnt; jMaxIndex2++)
+                {
+                    data2[i, jMaxIndex2] = 0;
+                }
+            }
+
+            i = 0;
+            for (; i < class_stru.Count; i++)
+            {
+
+                iJump = (int)(class_stru[i].NO_ * 20);
+                cnt1_zhouqi = (int)(class_stru[i].Time_ZhouQi * 20);
+                cnt1_run = (int)(class_stru[i].Time_Run * 20);
+                cnt1_wait = (int)(class_stru[i].Time_Wait * 20);
+                iNo = iJump;
+                j = 0;
+                for (; j < class_stru[i].Loop_Cnt; j++)
+                {
+                    cnt1 = j * cnt1_zhouqi;
+                    Pulse_Cnt = class_stru[i].addr_end - class_stru[i].addr_start + 1;
+                    if (class_stru[i].Mode == 0)
+                    {
+                        jump111 = iJump + cnt1;
+                        cnt21 = 0;
+                        for (; cnt21 < cnt1_run; cnt21++)
+                        {
+                            speed_V = jump111 + cnt21;
+                            jMaxIndex2 = 0;
+                            for (; jMaxIndex2 < Match_cnt; jMaxIndex2++)
+                            {
+                                if (jMaxIndex2 >= class_stru[i].addr_start && jMaxIndex2 <= class_stru[i].addr_end)
+                                    data2[speed_V, jMaxIndex2] = class_stru[i].Speed;
+                            }
+
+                        }
+                    }
+                    else if (class_stru[i].Mode == 1 || class_stru[i].Mode == 2)
+                    {
+                        cnt21 = 0;
+                        for (; cnt21 < Pulse_Cnt; cnt21++)
+                        {
+                            jump111 = cnt21 * cnt1_wait;
+                            iendPulse = iJump + jump111 + cnt1;
+                            cnt22 = 0;
+                            for (; cnt22 < cnt1_run; cnt22++)
+                            {
+                                speed_V = iendPulse + cnt22;
+                                if (class_stru[i].Mode == 1)
+                                    data2[speed_V, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
+                                else
+                                    data2[speed_V, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
+                            }
+                        }
+                    }
+                    else if (class_stru[i].Mode == 3 || class_stru[i].Mode == 4)
+                    {
+                        matchcnt2 = Pulse_Cnt % 2;
+                        Pulse_Cnt = Pulse_Cnt / 2 + Pulse_Cnt % 2;
+                        Address_start = Pulse_Cnt + class_stru[i].addr_start;
+                        cnt21 = 0;
+                        for (; cnt21 < Pulse_Cnt; cnt21++)
+                        {
+                            jump111 = cnt21 * cnt1_wait;
+                            iendPulse = iJump + jump111 + cnt1;
+                            cnt22 = 0;
+                            for (; cnt22 < cnt1_run; cnt22++)
+                            {
+                                speed_V = iendPulse + cnt22;
+                                if (class_stru[i].Mode == 3)
+                                {
+                                    data2[speed_V, Address_start - cnt21 - 1] = class_stru[i].Speed;
+                                    data2[speed_V, Address_start + cnt21 - matchcnt2] = class_stru[i].Speed;
+                                }
+                                else
+                                {
+                                    data2[speed_V, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
+                                    data2[speed_V, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
+
+                                }
+
+                            }
+                        }
+                    }
+
+
+                }
+                iNo = speed_V;
+                Pulse_Cnt = iNo - iJump;
+                wav.class_stru[i].Play_Time = Pulse_Cnt / 20.0 + 0.05;
+            }
+            jMaxIndex1 = speed_V + 3;
+            byte[,] data3 = new byte[jMaxIndex1, Match_cnt + 4];
+            i = 0;
+            for (; i < jMax; i++)
+            {
+                data2[i, Match_cnt] = 5;
+            }
+            jMaxIndex2 = 0;
+            for (i = 0; i < jMaxIndex1; i++)
+            {
+                for (jMaxIndex2 = 0; jMaxIndex2 < Match_cnt + 4; jMaxIndex2++)
+                    data3[i, jMaxIndex2] = data2[i, jMaxIndex2];
+            }
+            return data3;
+        }
+    
+    }
+    [Serializable]
+    public class Class_Stru
+    {
+        public double NO_;//开始
+        public int Mode; //模式00位固定模式， 
+        public int addr_start; //地址始
+        public int addr_end;  //地址终
+        public double Time_Run;
+        public double Time_Wait;
+        public double Time_ZhouQi;
+        public int Loop_Cnt;
+        public byte Speed;//速度
+        public double Play_Time;//总时间
+    }
+
+    [Serializable]
+    public class Class_Path
+    {
+        public string Path_tv;
+        public string Path_dot;
+        public string Path_wav;
+        public string Name_dot;
+        public string Name_tv;
+        public int Match_Cnt;
+        public Class_Path()
+        {
+            Path_tv = "";
+            Path_dot = "";
+            Path_wav = "";
+            Name_tv = "";
+            Name_dot = "";
+            Match_Cnt = 12;
+
+        }
+
+
+    }
+}
