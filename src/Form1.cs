@@ -446,7 +446,7 @@ namespace TestDataGridViewRowStyle
         {
             double t1 =GetMediaTime(e.X);
             toolStripStatusLabel4.Text = TypeChange.sec_time50ms(t1);
-            tn_time = Convert.ToDouble(TypeChange.S_double_Zhengshu(t1) + "." + (TypeChange.I_double_Xiaoshu(t1) * 50 / 50).ToString());
+            tn_time = Convert.ToDouble(TypeChange.S_double_Zhengshu(t1) + "." + (TypeChange.I_double_Xiaoshu(t1) * 50 / 50).ToString("000"));
         }
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)

@@ -18,7 +18,7 @@ namespace TestDataGridViewRowStyle
             string ss1 = S_double_Zhengshu(data);
             string ss2 = S_double_Xiaoshu(data);
             int vv = Convert.ToInt32(ss2) / 50 * 50;
-            d1 = Convert.ToDouble(ss1 + "." + vv.ToString("00"));
+            d1 = Convert.ToDouble(ss1 + "." + vv.ToString("000"));
             return d1;
         }
         /// <summary>
