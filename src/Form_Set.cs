@@ -39,6 +39,8 @@ namespace TestDataGridViewRowStyle
                 nud[i].DecimalPlaces = 2;
                 nud[i].Increment = 0.05m;
             }
+            // Mono: 文本不变时 ChangingText 不复位, 第一次输入被忽略; 先让每个文本变一次
+            foreach (NumericUpDown n in nud) n.Value = n.Maximum;
             nud[0].Value = (decimal)wav.cs1.NO_;
             nud[1].Value = wav.cs1.Mode;
             nud[2].Value = wav.cs1.addr_start + 1;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using TestDataGridViewRowStyle;
@@ -6,11 +7,11 @@ using Xunit;
 
 public class CueTests
 {
-    /// Form_Set's fields: start, mode, machine from, machine to, run, wait, period, loops, height.
+    /// Types into Form_Set's fields: start, mode, machine from, machine to, run, wait, period, loops, height.
     static void Fill(Form d, params decimal[] values)
     {
         NumericUpDown[] n = d.Controls.OfType<NumericUpDown>().ToArray();
-        for (int i = 0; i < values.Length; i++) n[i].Value = values[i];
+        for (int i = 0; i < values.Length; i++) n[i].Controls.OfType<TextBox>().First().Text = values[i].ToString(CultureInfo.InvariantCulture);
     }
 
     static void AddAt(Form1 f, int x, string menu, Action<Form> answer)
