@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace TestDataGridViewRowStyle
@@ -65,6 +66,18 @@ namespace TestDataGridViewRowStyle
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = mode == "edit" ? "Edit T" + (wav.tv_index + 1).ToString("00") : "Add";
+            this.FormClosed += new FormClosedEventHandler(Owner_Deactivate);
+        }
+
+        /// <summary>
+        /// Mono: 模态对话框打开时主窗体已被禁用, 收不到 Deactivate, 关闭后也就没有 Activated
+        /// (Form1_Activated 刷新树、时间线和 DOWN); 关闭时把主窗体标为非活动, Activated 照常发生
+        /// </summary>
+        public static void Owner_Deactivate(object sender, FormClosedEventArgs e)
+        {
+            Form owner = ((Form)sender).Owner;
+            PropertyInfo active = typeof(Form).GetProperty("IsActive", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (Type.GetType("Mono.Runtime") != null && owner != null && active != null) active.SetValue(owner, false, null);
         }
 
         Class_Stru Read_Set()

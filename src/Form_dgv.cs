@@ -27,6 +27,7 @@ namespace TestDataGridViewRowStyle
             this.ClientSize = new Size(800, 500);
             this.Text = "Dot Picture";
             this.Load += new EventHandler(Form_dgv_Load);
+            this.FormClosed += new FormClosedEventHandler(Form_Set.Owner_Deactivate);
         }
 
         private void Form_dgv_Load(object sender, EventArgs e)
