@@ -23,7 +23,6 @@ namespace AxWMPLib
     public class AxWindowsMediaPlayer : Control, ISupportInitialize
     {
         string url = "";
-        double length = 0;
         public AxHost.State OcxState { get; set; }
         public event EventHandler StatusChange;
         public PlayerControls Ctlcontrols { get; private set; }
@@ -37,7 +36,7 @@ namespace AxWMPLib
         public void EndInit() { }
 
         /// <summary>
-        /// 文件名; 长度 = (文件大小 - 44) / 头部的 ByteRate
+        /// The WAV to play; its length is (file size - 44) / the header's byte rate.
         /// </summary>
         public string URL
         {
@@ -46,13 +45,13 @@ namespace AxWMPLib
             {
                 Ctlcontrols.stop();
                 url = value ?? "";
-                length = 0;
+                Length = 0;
                 if (!File.Exists(url)) return;
                 using (BinaryReader br = new BinaryReader(File.OpenRead(url)))
                 {
                     br.BaseStream.Position = 28;
                     uint byteRate = br.ReadUInt32();
-                    if (byteRate > 0) length = (br.BaseStream.Length - 44) / (double)byteRate;
+                    if (byteRate > 0) Length = (br.BaseStream.Length - 44) / (double)byteRate;
                 }
             }
         }
@@ -66,7 +65,7 @@ namespace AxWMPLib
             }
         }
 
-        internal double Length { get { return length; } }
+        internal double Length { get; private set; }
 
         internal void OnStatusChange()
         {
