@@ -6,6 +6,7 @@ using System.IO.Ports;
 using System.IO;
 using System.Management;
 using System.Threading;
+using System.Reflection;
 
 
 namespace TestDataGridViewRowStyle
@@ -99,6 +100,7 @@ namespace TestDataGridViewRowStyle
             this.toolStripLabel7.Enabled = false;
             wav.wav_para.secondInt = cInitTimes;
             Uart.WriteBufferSize = 7200;
+            Uart_Poll();
             hScrollBar1_Value = 0;
             if (Form1_String_China.fyi) Change_KJ_Name();
             
@@ -895,6 +897,28 @@ namespace TestDataGridViewRowStyle
             }
         }
 
+        /// <summary>
+        /// Mono: SerialPort 从不发 DataReceived; 后台线程在有数据时替它发出, 如 Windows
+        /// (Uart 每次 OPEN 都是新对象, 故每次都读字段; 端口在此期间关闭的异常不管)
+        /// </summary>
+        void Uart_Poll()
+        {
+            MethodInfo raise = typeof(SerialPort).GetMethod("OnDataReceived", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(SerialDataReceivedEventArgs) }, null);
+            if (Type.GetType("Mono.Runtime") == null || raise == null) return;
+            Thread poll = new Thread(() =>
+            {
+                while (!IsDisposed)
+                {
+                    Thread.Sleep(20);
+                    SerialPort u = Uart;
+                    try { if (u.IsOpen && u.BytesToRead > 0) raise.Invoke(u, new object[] { null }); }
+                    catch (Exception) { }
+                }
+            });
+            poll.IsBackground = true;
+            poll.Start();
+        }
+
         private delegate void setText();
         //射频下载
         public void Threadp()
@@ -922,7 +946,7 @@ namespace TestDataGridViewRowStyle
                 else continue;
                 break;
             }
-            for (i = 32; i < wav.data_Down.Length - 1024; i = i + 1024)
+            for (i = 32; i <= wav.data_Down.Length - 1024; i = i + 1024)
             {
                 Uart.Write(wav.data_Down, i, 1024);
                 cnt += 1024;
