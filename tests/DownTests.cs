@@ -48,8 +48,8 @@ public class DownTests
             }
             finally
             {
-                controller.Kill();
                 socat.Kill();
+                if (!controller.HasExited) controller.Kill();
             }
         }
     }
