@@ -306,7 +306,7 @@ namespace TestDataGridViewRowStyle
                     t = q_stime+(double)i * q_eve;
                     if ((int)t / 60 != 0) t1_M =((int)t / 60).ToString("0") + ":";
                     if (t1_M == "") t1_S = ((int)t % 60).ToString("0"); else t1_S = ((int)t % 60).ToString("00");
-                    t1_ms = ((t - (int)t) * 100).ToString("0");
+                    t1_ms = ((t - (int)t) * 100).ToString("00");
                     if (i % 100 == 0)
                     {
                         gr.DrawString(t1_M + t1_S + "." + t1_ms,
@@ -448,7 +448,7 @@ namespace TestDataGridViewRowStyle
         {
             double t1 =GetMediaTime(e.X);
             toolStripStatusLabel4.Text = TypeChange.sec_time50ms(t1);
-            tn_time = Convert.ToDouble(TypeChange.S_double_Zhengshu(t1) + "." + (TypeChange.I_double_Xiaoshu(t1) * 50 / 50).ToString("000"));
+            tn_time = Convert.ToDouble(TypeChange.S_double_Zhengshu(t1) + "." + (TypeChange.I_double_Xiaoshu(t1) * 50 / 50).ToString("000"), System.Globalization.CultureInfo.InvariantCulture);
         }
 
         private void pictureBox1_MouseClick(object sender, MouseEventArgs e)
@@ -689,7 +689,7 @@ namespace TestDataGridViewRowStyle
         {
             if (axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPaused)
             {
-                axWindowsMediaPlayer1.Ctlcontrols.stop();
+                axWindowsMediaPlayer1.Ctlcontrols.pause();
                 timer100ms.Enabled = false;
             }
         }
@@ -717,39 +717,45 @@ namespace TestDataGridViewRowStyle
             {
                 for (j = (int)(redtime * 20); j < wav.data2_Flash.GetLength(0); j++)
                 {
-                    gr.Clear(Color.Black);
-                    for (i = 0; i < wav.data2_Flash.GetLength(1) - 4; i++)
+                    this.Invoke((setText)delegate
                     {
-                        Brush mybrush = new SolidBrush(Color.White);
-                        voltage = 10 * i+6*i;
-                        if (wav.data2_Flash[j, i] >=1)
+                        gr.Clear(Color.Black);
+                        for (i = 0; i < wav.data2_Flash.GetLength(1) - 4; i++)
                         {
-                            gr.FillRectangle(mybrush, voltage, 58, 10, 10);	// 19.42/33.3=0.58
+                            Brush mybrush = new SolidBrush(Color.White);
+                            voltage = 10 * i+6*i;
+                            if (wav.data2_Flash[j, i] >=1)
+                            {
+                                gr.FillRectangle(mybrush, voltage, 58, 10, 10);	// 19.42/33.3=0.58
+                            }
+                            if (wav.data2_Flash[j, i] >= 3)
+                            {
+                                gr.FillRectangle(mybrush, voltage, 46, 10, 10);	// 15.98/33.3=0.48
+                            }
+                            if (wav.data2_Flash[j, i] >= 5)
+                            {
+                                gr.FillRectangle(mybrush, voltage, 34, 10, 10);	// 12.46/33.3=0.38
+                            }
+                            if (wav.data2_Flash[j, i] >= 7)
+                            {
+                                gr.FillRectangle(mybrush, voltage, 22, 10, 10);	//  8.99/33.3=0.27
+                            }
+                            if (wav.data2_Flash[j, i] >= 9)
+                            {
+                                gr.FillRectangle(mybrush, voltage, 10, 10, 10);	//  5.55/33.3=0.17
+                            }
                         }
-                        if (wav.data2_Flash[j, i] >= 3)
-                        {
-                            gr.FillRectangle(mybrush, voltage, 46, 10, 10);	// 15.98/33.3=0.48
-                        }
-                        if (wav.data2_Flash[j, i] >= 5)
-                        {
-                            gr.FillRectangle(mybrush, voltage, 34, 10, 10);	// 12.46/33.3=0.38
-                        }
-                        if (wav.data2_Flash[j, i] >= 7)
-                        {
-                            gr.FillRectangle(mybrush, voltage, 22, 10, 10);	//  8.99/33.3=0.27
-                        }
-                        if (wav.data2_Flash[j, i] >= 9)
-                        {
-                            gr.FillRectangle(mybrush, voltage, 10, 10, 10);	//  5.55/33.3=0.17
-                        }
-                    }
-                pictureBox4.Image = mymap;
+                        pictureBox4.Image = mymap;
+                    });
                 System.Threading.Thread.Sleep(50);// 50
                 }
                 if (j >= wav.data2_Flash.GetLength(0))
                 {
-                    gr.Clear(Color.Black);
-                    pictureBox4.Image = mymap;
+                    this.Invoke((setText)delegate
+                    {
+                        gr.Clear(Color.Black);
+                        pictureBox4.Image = mymap;
+                    });
                 }
             }
             catch (Exception e)
@@ -795,7 +801,7 @@ namespace TestDataGridViewRowStyle
 
         private void treeView1_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
-            if (wav.class_stru.Count > 0)
+            if (wav.class_stru.Count > 0 && treeView1.SelectedNode != tn1)
             {
                 wav.cs1.addr_end = wav.class_stru[treeView1.SelectedNode.Index].addr_end;
                 wav.cs1.addr_start = wav.class_stru[treeView1.SelectedNode.Index].addr_start;
@@ -920,11 +926,10 @@ namespace TestDataGridViewRowStyle
         }
 
         private delegate void setText();
-        //射频下载
+        //射频下载 (在本线程下载, 控件经 Invoke 在界面线程更新, 等待时窗口不冻结)
         public void Threadp()
         {
-            Form1.setText r = new setText(uart_down);
-            this.Invoke(r);
+            uart_down();
         }
 
         void uart_down()
@@ -937,12 +942,15 @@ namespace TestDataGridViewRowStyle
             int xxx = 0;
             Uart.Write(wav.data_Down, 0, 32);
             cnt = 32;
-            this.toolStripStatusLabel6.Text = "  S:" + cnt.ToString();
-            this.toolStripProgressBar3.Value = 7;
+            this.Invoke((setText)delegate
+            {
+                this.toolStripStatusLabel6.Text = "  S:" + cnt.ToString();
+                this.toolStripProgressBar3.Value = 7;
+            });
             for (i = 0; i < 10; i++)
             {
                 Thread.Sleep(500);
-                if (uart_flag == "R_con_OK") { } else if (i >= 9) { MessageBox.Show("DOWN FAIL"); toolStripLabel8.Text = "LOAD FAIL 1"; this.toolStripLabel7.Enabled = true; return; }
+                if (uart_flag == "R_con_OK") { } else if (i >= 9) { this.Invoke((setText)delegate { MessageBox.Show("DOWN FAIL"); toolStripLabel8.Text = "LOAD FAIL 1"; this.toolStripLabel7.Enabled = true; }); return; }
                 else continue;
                 break;
             }
@@ -951,8 +959,11 @@ namespace TestDataGridViewRowStyle
                 Uart.Write(wav.data_Down, i, 1024);
                 cnt += 1024;
                 xxx = 100 * (i - 32) / (wav.data_Down.Length);
-                this.toolStripProgressBar3.Value = xxx;
-                this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
+                this.Invoke((setText)delegate
+                {
+                    this.toolStripProgressBar3.Value = xxx;
+                    this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
+                });
                 Thread.Sleep(10);
             }
             l2 = ((wav.data_Down.Length - 32) % 1024);
@@ -960,22 +971,28 @@ namespace TestDataGridViewRowStyle
             {
                 Uart.Write(wav.data_Down, i, l2);
                 cnt += l2;
-                this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
+                this.Invoke((setText)delegate { this.toolStripStatusLabel6.Text = "S:" + cnt.ToString(); });
             }
             Thread.Sleep(10);
             suoyin = 0;
             for (i = 0; i < wav.data_Down.Length; i++) suoyin += wav.data_Down[i];
             ok[2] = suoyin;
             Uart.Write(ok, 0, 3);
-            this.toolStripStatusLabel8.Text = "   SUM=" + suoyin.ToString("X");
+            this.Invoke((setText)delegate { this.toolStripStatusLabel8.Text = "   SUM=" + suoyin.ToString("X"); });
             cnt += 3;
-            this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
-            this.toolStripProgressBar3.Value = 100;
+            this.Invoke((setText)delegate
+            {
+                this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
+                this.toolStripProgressBar3.Value = 100;
+            });
             Thread.Sleep(2000);
-            if (uart_flag == "R_rec_OK") this.toolStripLabel8.Text = "SUCCESS"; 
-            else if (uart_flag == "R_rec_Fail") this.toolStripLabel8.Text = "FAIL"; 
-            else this.toolStripLabel8.Text = "LOAD FAIL2";
-            this.toolStripLabel7.Enabled = true;
+            this.Invoke((setText)delegate
+            {
+                if (uart_flag == "R_rec_OK") this.toolStripLabel8.Text = "SUCCESS"; 
+                else if (uart_flag == "R_rec_Fail") this.toolStripLabel8.Text = "FAIL"; 
+                else this.toolStripLabel8.Text = "LOAD FAIL2";
+                this.toolStripLabel7.Enabled = true;
+            });
         }
 
         private void toolStripLabel7_Click(object sender, EventArgs e)
@@ -995,6 +1012,7 @@ namespace TestDataGridViewRowStyle
                     toolStripLabel8.Text = "Loading";
                     toolStripLabel7.Enabled = false;
                     Thread th = new Thread(Threadp);
+                    th.IsBackground = true;
                     th.Start();
                 }
                 catch (System.Exception e1)
@@ -1140,7 +1158,7 @@ namespace TestDataGridViewRowStyle
             }
             catch (Exception)
             {
-                return null;
+                return new string[0];
             }
             finally
             {
@@ -1222,10 +1240,10 @@ namespace TestDataGridViewRowStyle
 
         private void treeView1_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            int selindex = treeView1.SelectedNode.Index;
+            int selindex = treeView1.SelectedNode != tn1 ? treeView1.SelectedNode.Index : -1;
             Order_HighLight = selindex;
             huatu_Bursh(selindex);
-            if(selindex < wav.class_stru.Count)
+            if(selindex >= 0 && selindex < wav.class_stru.Count)
             toolStripStatusLabel9.Text = "T" + (selindex + 1).ToString("00") + " Cost Time:" + wav.class_stru[selindex].Play_Time.ToString("0.00")+"S";
         }
 

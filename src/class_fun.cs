@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 
@@ -18,7 +19,7 @@ namespace TestDataGridViewRowStyle
             string ss1 = S_double_Zhengshu(data);
             string ss2 = S_double_Xiaoshu(data);
             int vv = Convert.ToInt32(ss2) / 50 * 50;
-            d1 = Convert.ToDouble(ss1 + "." + vv.ToString("000"));
+            d1 = Convert.ToDouble(ss1 + "." + vv.ToString("000"), CultureInfo.InvariantCulture);
             return d1;
         }
         /// <summary>
@@ -28,7 +29,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public string sec_time50ms(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -46,7 +47,7 @@ namespace TestDataGridViewRowStyle
             { 
             
             }
-            return s3.Substring(0,s3.Length-1);
+            return s3.Length > 0 ? s3.Substring(0, s3.Length - 1) : s3;
         }
         /// <summary>
         /// 小数位 50ms 换算 int
@@ -55,7 +56,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public int I_double_xiaoshu50(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -69,7 +70,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public string S_double_Zhengshu(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -82,7 +83,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public int I_double_Zhengshu(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -95,7 +96,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public string S_double_Xiaoshu(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -108,7 +109,7 @@ namespace TestDataGridViewRowStyle
         /// <returns></returns>
         static public int I_double_Xiaoshu(double data)
         {
-            string ss1 = data.ToString("0.000");
+            string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
             string ss2 = ss1;
             string[] ss;
             ss = ss2.Split('.');
@@ -164,7 +165,8 @@ namespace TestDataGridViewRowStyle
             i = 0;
             iJump = 0;
             jMax = 0;
-            jMax = (int)((class_stru[k1].NO_ + class_stru[k1].Time_Run + class_stru[k1].Time_Wait + (class_stru[k1].Time_ZhouQi + 2.0) * (class_stru[k1].Loop_Cnt + 2)) * 20);
+            for (k1 = 0; k1 < class_stru.Count; k1++)
+                jMax = Math.Max(jMax, (int)((class_stru[k1].NO_ + class_stru[k1].Time_Run + class_stru[k1].Time_Wait * (class_stru[k1].addr_end - class_stru[k1].addr_start + 1) + (class_stru[k1].Time_ZhouQi + 2.0) * (class_stru[k1].Loop_Cnt + 2)) * 20));
             byte[,] data2 = new byte[jMax, Match_cnt + 4];
             int cnt1 = 0, cnt2 = 0;
             int speed_V = 0;
@@ -174,7 +176,7 @@ namespace TestDataGridViewRowStyle
             int cnt21, cnt22;
             int matchcnt2;
             int jump111, iendPulse;
-            int iNo;
+            int iNo, iEnd = 0;
             int Pulse_Cnt, jMaxIndex1, jMaxIndex2;
 
             i = (int)(class_stru[0].NO_ * 20);
@@ -195,6 +197,7 @@ namespace TestDataGridViewRowStyle
                 cnt1_run = (int)(class_stru[i].Time_Run * 20);
                 cnt1_wait = (int)(class_stru[i].Time_Wait * 20);
                 iNo = iJump;
+                speed_V = iJump - 1;
                 j = 0;
                 for (; j < class_stru[i].Loop_Cnt; j++)
                 {
@@ -267,10 +270,11 @@ namespace TestDataGridViewRowStyle
 
                 }
                 iNo = speed_V;
+                if (iEnd < speed_V) iEnd = speed_V;
                 Pulse_Cnt = iNo - iJump;
                 wav.class_stru[i].Play_Time = Pulse_Cnt / 20.0 + 0.05;
             }
-            jMaxIndex1 = speed_V + 3;
+            jMaxIndex1 = iEnd + 3;
             byte[,] data3 = new byte[jMaxIndex1, Match_cnt + 4];
             i = 0;
             for (; i < jMax; i++)

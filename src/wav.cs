@@ -214,7 +214,7 @@ namespace TestDataGridViewRowStyle
             Array.Clear(b4, 0, b4.Length);
 
             i = 0;
-            for (; i < 100; i++)
+            for (; getHexToInt(b4) >= 0 && 20 + wav_para.Subchunk1Size + i + 8 <= f.Length; i += 8 + getHexToInt(b4) + getHexToInt(b4) % 2)//跳过其它块(LIST等)
             {
                 f.Position = 20 + wav_para.Subchunk1Size + i;//;Sign
                 f.Read(b4, 0, 4);
@@ -230,6 +230,7 @@ namespace TestDataGridViewRowStyle
 
 
                 }
+                f.Read(b4, 0, 4);//块长
             }
             byte[] data = new byte[getHexToInt(b4)];
             f.Read(data, 0, data.Length);
@@ -239,7 +240,7 @@ namespace TestDataGridViewRowStyle
             list_wavBu.Clear();
             getSample(data, list_wav);
             Int64 yu = list_wav.Count % wav_para.SampleRate;
-            yu = wav_para.SampleRate - yu;
+            yu = (wav_para.SampleRate - yu) % wav_para.SampleRate;
             int j = 0;
             int yu2 = 0;
             for (j = 0; j < yu; j++)

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TestDataGridViewRowStyle;
 using Xunit;
@@ -47,7 +49,29 @@ public class DotTests
             Ui.Call(f, "Play_Led_Flash");
             Assert.NotNull(Ui.Get<PictureBox>(f, "pictureBox4").Image);
             Assert.False(Ui.Get<bool>(f, "Flag_siji"));
+
+            // while playing, timer1s_Tick runs the LEDs on a thread of their own, which must leave the controls to the UI thread
+            bool check = Control.CheckForIllegalCrossThreadCalls;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
+            {
+                Thread led = new Thread(() => Ui.Call(f, "Play_Led_Flash"));
+                for (led.Start(); led.IsAlive; Thread.Sleep(10)) Application.DoEvents();
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = check; }
+            Assert.False(Ui.Get<bool>(f, "Flag_siji"));
+            Assert.NotEqual("ERR:siji", Ui.Get<ToolStripStatusLabel>(f, "toolStripStatusLabel10").Text);
         }
+    }
+
+    [Fact]
+    public void Dot_table_keeps_every_row_of_a_long_pulse_cue_before_a_shorter_last_one()
+    {
+        // machines 1-12 one after another a second apart, rows 0-221; the last cue ends at row 11
+        wav.class_stru = new List<Class_Stru> { Ui.Cue(0.0, 1, 0, 11, 0.1, 1.0, 0, 1, 5), Ui.Cue(0.5, 0, 0, 0, 0.1, 0, 0, 1, 3) };
+        byte[,] table = TypeChange.make_2arr(wav.class_stru, 12);
+        Assert.Equal(224, table.GetLength(0));
+        Assert.Equal(5, table[221, 11]);
     }
 
     [Fact]

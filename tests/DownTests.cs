@@ -39,12 +39,21 @@ public class DownTests
                 Assert.Equal(32 + 1024, wav.data_Down.Length);
 
                 ToolStripLabel down = Ui.Get<ToolStripLabel>(f, "toolStripLabel7");
+                long longest = 0;
                 Assert.Empty(Ui.Answer(() =>
                 {
                     Ui.Click(f, "toolStripLabel7_Click");
-                    for (int i = 0; i < 1000 && !down.Enabled; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                    for (int i = 0; i < 1000 && !down.Enabled; i++)
+                    {
+                        Stopwatch one = Stopwatch.StartNew();
+                        Application.DoEvents();
+                        longest = Math.Max(longest, one.ElapsedMilliseconds);
+                        Thread.Sleep(10);
+                    }
                 }, d => d.Close()));
                 Assert.Equal("SUCCESS", Ui.Get<ToolStripLabel>(f, "toolStripLabel8").Text);
+                // the window kept answering while the controller was awaited
+                Assert.True(longest < 1000, longest + " ms");
             }
             finally
             {

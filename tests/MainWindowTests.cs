@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
+using System.Threading;
 using System.Windows.Forms;
 using TestDataGridViewRowStyle;
 using Xunit;
@@ -45,6 +48,12 @@ public class MainWindowTests
             Assert.Equal(path, Ui.Get<GroupBox>(f, "groupBox4").Text);
             Ui.Click(f, "timer200ms_Tick");
             Assert.NotNull(Ui.Get<PictureBox>(f, "pictureBox1").Image);
+
+            // a WAV whose data chunk lies after a 200-byte metadata chunk
+            path = Ui.Wav(Environment.CurrentDirectory, 2, 200);
+            Assert.Empty(Ui.Answer(() => Ui.Click(f, "toolStripLabel10_Click"), d => Ui.FileDialog(d, path)).Skip(1));
+            Assert.Equal((short)(10000 * Math.Sin(0.1)), wav.list_wavBu[1]);
+            Assert.Equal(2.0, wav.wav_para.second, 3);
         }
     }
 
@@ -96,6 +105,16 @@ public class MainWindowTests
         Assert.Equal(1.0, TypeChange.double_time50ms(1.049));
         Assert.Equal("00:01.05", TypeChange.sec_time50ms(1.05));
         Assert.Equal("01:05.00", TypeChange.sec_time50ms(65.02));
+
+        // where the decimal separator is a comma
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            Assert.Equal(1.05, TypeChange.double_time50ms(1.05));
+            Assert.Equal("00:01.05", TypeChange.sec_time50ms(1.05));
+        }
+        finally { Thread.CurrentThread.CurrentCulture = culture; }
     }
 
     [Fact]
@@ -133,7 +152,26 @@ public class MainWindowTests
             Assert.Equal(9, wav.class_stru[1].addr_end);
             Assert.Equal("cues.tv", Ui.Get<GroupBox>(f, "groupBox5").Text);
             Assert.Equal("T02 00:01.05 M:1 H:09 A:3-10", Ui.Get<TreeNode>(f, "tn1").Nodes[1].Text);
+
+            // a file that holds some other type is refused before that type is built
+            My_Base.My_File.FileWrite(path, new Other());
+            List<string> seen = Ui.Answer(() => Ui.Click(f, "加载tvToolStripMenuItem_Click"), d =>
+            {
+                if (d.GetType().Name == "MessageBoxForm") d.Close(); else Ui.FileDialog(d, path);
+            });
+            Assert.Equal(2, seen.Count);
+            Assert.Equal(0, Other.Built);
+            Assert.Equal(2, wav.class_stru.Count);
         }
+    }
+
+    [Serializable]
+    public class Other
+    {
+        public static int Built;
+
+        [OnDeserialized]
+        void Done(StreamingContext context) { Built++; }
     }
 
     [Fact]

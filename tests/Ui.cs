@@ -26,15 +26,16 @@ static class Ui
         return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
     }
 
-    /// A mono 16-bit WAV of the given length, 8000 samples a second.
-    public static string Wav(string dir, double seconds)
+    /// A mono 16-bit WAV of the given length, 8000 samples a second, with a metadata chunk of meta bytes before the data.
+    public static string Wav(string dir, double seconds, int meta = 0)
     {
         string path = Path.Combine(dir, "song.wav");
         int n = (int)(8000 * seconds);
         using (BinaryWriter w = new BinaryWriter(File.Create(path)))
         {
-            w.Write("RIFF".ToCharArray()); w.Write(36 + 2 * n); w.Write("WAVEfmt ".ToCharArray());
+            w.Write("RIFF".ToCharArray()); w.Write(36 + (meta > 0 ? 8 + meta : 0) + 2 * n); w.Write("WAVEfmt ".ToCharArray());
             w.Write(16); w.Write((short)1); w.Write((short)1); w.Write(8000); w.Write(16000); w.Write((short)2); w.Write((short)16);
+            if (meta > 0) { w.Write("LIST".ToCharArray()); w.Write(meta); w.Write(new byte[meta]); }
             w.Write("data".ToCharArray()); w.Write(2 * n);
             for (int i = 0; i < n; i++) w.Write((short)(10000 * Math.Sin(i / 10.0)));
         }
