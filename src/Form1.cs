@@ -929,7 +929,14 @@ namespace TestDataGridViewRowStyle
         //射频下载 (在本线程下载, 控件经 Invoke 在界面线程更新, 等待时窗口不冻结)
         public void Threadp()
         {
-            uart_down();
+            try
+            {
+                uart_down();
+            }
+            catch (Exception e1)
+            {
+                if (IsHandleCreated) this.Invoke((setText)delegate { MessageBox.Show("Err-3:" + e1.ToString()); this.toolStripLabel7.Enabled = true; });//窗口已关则不报
+            }
         }
 
         void uart_down()

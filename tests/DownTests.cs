@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -54,6 +55,16 @@ public class DownTests
                 Assert.Equal("SUCCESS", Ui.Get<ToolStripLabel>(f, "toolStripLabel8").Text);
                 // the window kept answering while the controller was awaited
                 Assert.True(longest < 1000, longest + " ms");
+
+                // CLOSE while DOWN waits for the controller: the error is shown and DOWN can be pressed again
+                List<string> seen = Ui.Answer(() =>
+                {
+                    Ui.Click(f, "toolStripLabel7_Click");
+                    Ui.Click(f, "toolStripLabel6_Click");
+                    for (int i = 0; i < 300 && !down.Enabled; i++) { Application.DoEvents(); Thread.Sleep(10); }
+                }, d => d.Close());
+                Assert.StartsWith("Err-3:System.InvalidOperationException", Assert.Single(seen));
+                Assert.True(down.Enabled);
             }
             finally
             {
