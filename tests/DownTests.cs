@@ -56,10 +56,11 @@ public class DownTests
                 // the window kept answering while the controller was awaited
                 Assert.True(longest < 1000, longest + " ms");
 
-                // CLOSE while DOWN waits for the controller: the error is shown and DOWN can be pressed again
+                // CLOSE once the controller has answered the header: the error is shown and DOWN can be pressed again
                 List<string> seen = Ui.Answer(() =>
                 {
                     Ui.Click(f, "toolStripLabel7_Click");
+                    for (int i = 0; i < 300 && Ui.Get<string>(f, "uart_flag") == ""; i++) Thread.Sleep(10);
                     Ui.Click(f, "toolStripLabel6_Click");
                     for (int i = 0; i < 300 && !down.Enabled; i++) { Application.DoEvents(); Thread.Sleep(10); }
                 }, d => d.Close());
