@@ -160,7 +160,7 @@ namespace TestDataGridViewRowStyle
         /// </summary>
         static public byte[,] make_2arr(System.Collections.Generic.List<Class_Stru> class_stru, int Match_cnt)
         {
-            int k1 = class_stru.Count - 1;
+            int k1;
             int i, j, iJump, jMax;
             i = 0;
             iJump = 0;
