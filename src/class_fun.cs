@@ -30,9 +30,8 @@ namespace TestDataGridViewRowStyle
         static public string sec_time50ms(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             string s1 = "";
             string s2 = "";
             string s3 = "";
@@ -57,9 +56,8 @@ namespace TestDataGridViewRowStyle
         static public int I_double_xiaoshu50(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             int vv = Convert.ToInt32(ss[1]);
             return vv;
         }
@@ -71,9 +69,8 @@ namespace TestDataGridViewRowStyle
         static public string S_double_Zhengshu(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             return (ss[0]);
         }
         /// <summary>
@@ -84,9 +81,8 @@ namespace TestDataGridViewRowStyle
         static public int I_double_Zhengshu(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             return Convert.ToInt32(ss[0]);
         }
         /// <summary>
@@ -97,9 +93,8 @@ namespace TestDataGridViewRowStyle
         static public string S_double_Xiaoshu(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             return ss[1];
         }
         /// <summary>
@@ -110,9 +105,8 @@ namespace TestDataGridViewRowStyle
         static public int I_double_Xiaoshu(double data)
         {
             string ss1 = data.ToString("0.000", CultureInfo.InvariantCulture);
-            string ss2 = ss1;
             string[] ss;
-            ss = ss2.Split('.');
+            ss = ss1.Split('.');
             return Convert.ToInt32(ss[1]);
         }
         static public byte[] make_arr2Toarr1(byte[,] data,int TCnt)
@@ -131,9 +125,7 @@ namespace TestDataGridViewRowStyle
             b1[5] = 1;
             b1[6] = (byte)TCnt;
             b1[7] = 0;
-            cnt = iCnt;
             cnt = 32 + iCnt * (TCnt + 4);
-            int xyz = cnt;
             b1[8] = (byte)(cnt & 0xFF);
             b1[9] = (byte)((cnt >> 8) & 0xFF);
             b1[10] = (byte)((cnt >> 16) & 0xFF);
@@ -168,9 +160,9 @@ namespace TestDataGridViewRowStyle
             for (k1 = 0; k1 < class_stru.Count; k1++)
                 jMax = Math.Max(jMax, (int)((class_stru[k1].NO_ + class_stru[k1].Time_Run + class_stru[k1].Time_Wait * (class_stru[k1].addr_end - class_stru[k1].addr_start + 1) + (class_stru[k1].Time_ZhouQi + 2.0) * (class_stru[k1].Loop_Cnt + 2)) * 20));
             byte[,] data2 = new byte[jMax, Match_cnt + 4];
-            int cnt1 = 0, cnt2 = 0;
+            int cnt1 = 0;
             int speed_V = 0;
-            int Address_start, Address_end;
+            int Address_start;
             int cnt1_zhouqi;
             int cnt1_run, cnt1_wait;
             int cnt21, cnt22;
