@@ -161,22 +161,22 @@ namespace TestDataGridViewRowStyle
                 jMax = Math.Max(jMax, (int)((class_stru[k1].NO_ + class_stru[k1].Time_Run + class_stru[k1].Time_Wait * (class_stru[k1].addr_end - class_stru[k1].addr_start + 1) + (class_stru[k1].Time_ZhouQi + 2.0) * (class_stru[k1].Loop_Cnt + 2)) * 20));
             byte[,] data2 = new byte[jMax, Match_cnt + 4];
             int cnt1 = 0;
-            int speed_V = 0;
+            int row = 0;
             int Address_start;
             int cnt1_zhouqi;
             int cnt1_run, cnt1_wait;
             int cnt21, cnt22;
             int matchcnt2;
-            int jump111, iendPulse;
-            int iNo, iEnd = 0;
-            int Pulse_Cnt, jMaxIndex1, jMaxIndex2;
+            int jump, pulseStart;
+            int iEnd = 0;
+            int Pulse_Cnt, jMaxIndex1, col;
 
             i = (int)(class_stru[0].NO_ * 20);
             for (jMaxIndex1 = 0; jMaxIndex1 < i; jMaxIndex1++)
             {
-                for (jMaxIndex2 = 0; jMaxIndex2 < Match_cnt; jMaxIndex2++)
+                for (col = 0; col < Match_cnt; col++)
                 {
-                    data2[i, jMaxIndex2] = 0;
+                    data2[i, col] = 0;
                 }
             }
 
@@ -188,8 +188,7 @@ namespace TestDataGridViewRowStyle
                 cnt1_zhouqi = (int)(class_stru[i].Time_ZhouQi * 20);
                 cnt1_run = (int)(class_stru[i].Time_Run * 20);
                 cnt1_wait = (int)(class_stru[i].Time_Wait * 20);
-                iNo = iJump;
-                speed_V = iJump - 1;
+                row = iJump - 1;
                 j = 0;
                 for (; j < class_stru[i].Loop_Cnt; j++)
                 {
@@ -197,16 +196,16 @@ namespace TestDataGridViewRowStyle
                     Pulse_Cnt = class_stru[i].addr_end - class_stru[i].addr_start + 1;
                     if (class_stru[i].Mode == 0)
                     {
-                        jump111 = iJump + cnt1;
+                        jump = iJump + cnt1;
                         cnt21 = 0;
                         for (; cnt21 < cnt1_run; cnt21++)
                         {
-                            speed_V = jump111 + cnt21;
-                            jMaxIndex2 = 0;
-                            for (; jMaxIndex2 < Match_cnt; jMaxIndex2++)
+                            row = jump + cnt21;
+                            col = 0;
+                            for (; col < Match_cnt; col++)
                             {
-                                if (jMaxIndex2 >= class_stru[i].addr_start && jMaxIndex2 <= class_stru[i].addr_end)
-                                    data2[speed_V, jMaxIndex2] = class_stru[i].Speed;
+                                if (col >= class_stru[i].addr_start && col <= class_stru[i].addr_end)
+                                    data2[row, col] = class_stru[i].Speed;
                             }
 
                         }
@@ -216,16 +215,16 @@ namespace TestDataGridViewRowStyle
                         cnt21 = 0;
                         for (; cnt21 < Pulse_Cnt; cnt21++)
                         {
-                            jump111 = cnt21 * cnt1_wait;
-                            iendPulse = iJump + jump111 + cnt1;
+                            jump = cnt21 * cnt1_wait;
+                            pulseStart = iJump + jump + cnt1;
                             cnt22 = 0;
                             for (; cnt22 < cnt1_run; cnt22++)
                             {
-                                speed_V = iendPulse + cnt22;
+                                row = pulseStart + cnt22;
                                 if (class_stru[i].Mode == 1)
-                                    data2[speed_V, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
+                                    data2[row, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
                                 else
-                                    data2[speed_V, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
+                                    data2[row, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
                             }
                         }
                     }
@@ -237,21 +236,21 @@ namespace TestDataGridViewRowStyle
                         cnt21 = 0;
                         for (; cnt21 < Pulse_Cnt; cnt21++)
                         {
-                            jump111 = cnt21 * cnt1_wait;
-                            iendPulse = iJump + jump111 + cnt1;
+                            jump = cnt21 * cnt1_wait;
+                            pulseStart = iJump + jump + cnt1;
                             cnt22 = 0;
                             for (; cnt22 < cnt1_run; cnt22++)
                             {
-                                speed_V = iendPulse + cnt22;
+                                row = pulseStart + cnt22;
                                 if (class_stru[i].Mode == 3)
                                 {
-                                    data2[speed_V, Address_start - cnt21 - 1] = class_stru[i].Speed;
-                                    data2[speed_V, Address_start + cnt21 - matchcnt2] = class_stru[i].Speed;
+                                    data2[row, Address_start - cnt21 - 1] = class_stru[i].Speed;
+                                    data2[row, Address_start + cnt21 - matchcnt2] = class_stru[i].Speed;
                                 }
                                 else
                                 {
-                                    data2[speed_V, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
-                                    data2[speed_V, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
+                                    data2[row, cnt21 + class_stru[i].addr_start] = class_stru[i].Speed;
+                                    data2[row, class_stru[i].addr_end - cnt21] = class_stru[i].Speed;
 
                                 }
 
@@ -261,9 +260,8 @@ namespace TestDataGridViewRowStyle
 
 
                 }
-                iNo = speed_V;
-                if (iEnd < speed_V) iEnd = speed_V;
-                Pulse_Cnt = iNo - iJump;
+                if (iEnd < row) iEnd = row;
+                Pulse_Cnt = row - iJump;
                 wav.class_stru[i].Play_Time = Pulse_Cnt / 20.0 + 0.05;
             }
             jMaxIndex1 = iEnd + 3;
@@ -273,11 +271,11 @@ namespace TestDataGridViewRowStyle
             {
                 data2[i, Match_cnt] = 5;
             }
-            jMaxIndex2 = 0;
+            col = 0;
             for (i = 0; i < jMaxIndex1; i++)
             {
-                for (jMaxIndex2 = 0; jMaxIndex2 < Match_cnt + 4; jMaxIndex2++)
-                    data3[i, jMaxIndex2] = data2[i, jMaxIndex2];
+                for (col = 0; col < Match_cnt + 4; col++)
+                    data3[i, col] = data2[i, col];
             }
             return data3;
         }
