@@ -24,7 +24,7 @@ namespace TestDataGridViewRowStyle
             this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
             this.synchronize0ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fromLeftToRight1ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.formRightToLeft2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fromRightToLeft2ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fromMiddleToSide3ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fromSideToMiddle4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.插入ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -122,7 +122,7 @@ namespace TestDataGridViewRowStyle
             this.toolStripMenuItem1,
             this.synchronize0ToolStripMenuItem,
             this.fromLeftToRight1ToolStripMenuItem,
-            this.formRightToLeft2ToolStripMenuItem,
+            this.fromRightToLeft2ToolStripMenuItem,
             this.fromMiddleToSide3ToolStripMenuItem,
             this.fromSideToMiddle4ToolStripMenuItem,
             this.插入ToolStripMenuItem});
@@ -155,12 +155,12 @@ namespace TestDataGridViewRowStyle
             this.fromLeftToRight1ToolStripMenuItem.Text = "(1)------->>";
             this.fromLeftToRight1ToolStripMenuItem.Click += new System.EventHandler(this.fromLeftToRight1ToolStripMenuItem_Click);
             // 
-            // formRightToLeft2ToolStripMenuItem
+            // fromRightToLeft2ToolStripMenuItem
             // 
-            this.formRightToLeft2ToolStripMenuItem.Name = "formRightToLeft2ToolStripMenuItem";
-            this.formRightToLeft2ToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
-            this.formRightToLeft2ToolStripMenuItem.Text = "(2)<<-------";
-            this.formRightToLeft2ToolStripMenuItem.Click += new System.EventHandler(this.formRightToLeft2ToolStripMenuItem_Click);
+            this.fromRightToLeft2ToolStripMenuItem.Name = "fromRightToLeft2ToolStripMenuItem";
+            this.fromRightToLeft2ToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
+            this.fromRightToLeft2ToolStripMenuItem.Text = "(2)<<-------";
+            this.fromRightToLeft2ToolStripMenuItem.Click += new System.EventHandler(this.fromRightToLeft2ToolStripMenuItem_Click);
             // 
             // fromMiddleToSide3ToolStripMenuItem
             // 
@@ -852,7 +852,7 @@ namespace TestDataGridViewRowStyle
         private System.Windows.Forms.GroupBox groupBox5;
         private System.Windows.Forms.ToolStripMenuItem synchronize0ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fromLeftToRight1ToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem formRightToLeft2ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem fromRightToLeft2ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fromMiddleToSide3ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem fromSideToMiddle4ToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;

@@ -215,7 +215,7 @@ namespace TestDataGridViewRowStyle
             return Play_Data;
         }
 
-        private void paly_init()
+        private void play_init()
         {
             SecChange = 1;
             SecChange_Is_Change();
@@ -233,13 +233,13 @@ namespace TestDataGridViewRowStyle
             treeView1.Nodes[0].ForeColor = Color.Red;
             if (axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPlaying)
             {
-                paly_init();
+                play_init();
                 Pot_time = axWindowsMediaPlayer1.Ctlcontrols.currentPosition;
                 axWindowsMediaPlayer1.Ctlcontrols.play();
                 toolStripLabel5.Enabled = false;
                 play_state = true;
                 Order_HighLight = -1;
-                huatu_Bursh(Order_HighLight);
+                huatu_Brush(Order_HighLight);
             }
             if (Uart.IsOpen)
             {
@@ -252,14 +252,14 @@ namespace TestDataGridViewRowStyle
         {
             if (axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPlaying)
             {
-                paly_init();
+                play_init();
                 Pot_time = 0;
                 axWindowsMediaPlayer1.Ctlcontrols.currentPosition = 0.000d;
                 axWindowsMediaPlayer1.Ctlcontrols.play();
                 toolStripLabel5.Enabled = false;
                 play_state = true;
                 Order_HighLight = -1;
-                huatu_Bursh(Order_HighLight);
+                huatu_Brush(Order_HighLight);
             }
             if (Uart.IsOpen)
             {
@@ -331,7 +331,7 @@ namespace TestDataGridViewRowStyle
             }
         }
 
-        void huatu_Bursh(int High_Light)
+        void huatu_Brush(int High_Light)
         {
             int i, ii;
             int Xlen, Xs, Xl, Yu = 0, Yd = 0;
@@ -593,7 +593,7 @@ namespace TestDataGridViewRowStyle
             {
                 selnode.Remove();
                 if(selindex<wav.class_stru.Count)wav.class_stru.RemoveAt(selindex);
-                huatu_Bursh(-1);
+                huatu_Brush(-1);
             }
         }
 
@@ -608,7 +608,7 @@ namespace TestDataGridViewRowStyle
                     tn1.Nodes.RemoveAt(i);
                 }
                 wav.class_stru.Clear();
-                huatu_Bursh(-1);
+                huatu_Brush(-1);
              }
             else { }
         }
@@ -887,7 +887,7 @@ namespace TestDataGridViewRowStyle
                 this.contextMenuStrip1.Enabled = true;
                 toolStripStatusLabel9.Text = " Count: " + tn1.Nodes.Count;
             }
-            huatu_Bursh(-1);
+            huatu_Brush(-1);
         }
 
         //串口接收消息操作
@@ -1144,7 +1144,7 @@ namespace TestDataGridViewRowStyle
         /// <param name="hardType">要获取信息的类型</param>
         /// <param name="propKey">要获取属性的名字</param>
         /// <returns>要返回的信息</returns>
-        private static string[] GetHarewareInfo(HardwareEnum hardType, string propKey)
+        private static string[] GetHardwareInfo(HardwareEnum hardType, string propKey)
         {
             List<string> strs = new List<string>();
             try
@@ -1176,7 +1176,7 @@ namespace TestDataGridViewRowStyle
         {
 
             int Comnumber = -1;
-            string[] strusb = GetHarewareInfo(HardwareEnum.Win32_PnPEntity, "Name");
+            string[] strusb = GetHardwareInfo(HardwareEnum.Win32_PnPEntity, "Name");
             foreach (string s in strusb)
             {
                 if (s.Length >= 23)
@@ -1213,7 +1213,7 @@ namespace TestDataGridViewRowStyle
             w.ShowDialog();
         }
 
-        private void formRightToLeft2ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void fromRightToLeft2ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             wav.cs1.NO_ = this.tn_time;
             wav.cs1.Mode = 2;
@@ -1249,7 +1249,7 @@ namespace TestDataGridViewRowStyle
         {
             int selindex = treeView1.SelectedNode != tn1 ? treeView1.SelectedNode.Index : -1;
             Order_HighLight = selindex;
-            huatu_Bursh(selindex);
+            huatu_Brush(selindex);
             if(selindex >= 0 && selindex < wav.class_stru.Count)
             toolStripStatusLabel9.Text = "T" + (selindex + 1).ToString("00") + " Cost Time:" + wav.class_stru[selindex].Play_Time.ToString("0.00")+"S";
         }
