@@ -34,7 +34,7 @@ namespace TestDataGridViewRowStyle
             this.总中间到两端ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.从两端到中间ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.axWindowsMediaPlayer1 = new AxWMPLib.AxWindowsMediaPlayer();
-            this.timer100ms = new System.Windows.Forms.Timer(this.components);
+            this.timerProgress = new System.Windows.Forms.Timer(this.components);
             this.hScrollBar1 = new System.Windows.Forms.HScrollBar();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
@@ -232,11 +232,11 @@ namespace TestDataGridViewRowStyle
             this.axWindowsMediaPlayer1.StatusChange += new System.EventHandler(this.axWindowsMediaPlayer1_StatusChange);
             this.axWindowsMediaPlayer1.Enter += new System.EventHandler(this.axWindowsMediaPlayer1_Enter);
             // 
-            // timer100ms
+            // timerProgress
             // 
-            this.timer100ms.Enabled = true;
-            this.timer100ms.Interval = 200;
-            this.timer100ms.Tick += new System.EventHandler(this.timer1s_Tick);
+            this.timerProgress.Enabled = true;
+            this.timerProgress.Interval = 200;
+            this.timerProgress.Tick += new System.EventHandler(this.timerProgress_Tick);
             // 
             // hScrollBar1
             // 
@@ -813,7 +813,7 @@ namespace TestDataGridViewRowStyle
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.PictureBox pictureBox2;
         private AxWMPLib.AxWindowsMediaPlayer axWindowsMediaPlayer1;
-        private System.Windows.Forms.Timer timer100ms;
+        private System.Windows.Forms.Timer timerProgress;
         private System.Windows.Forms.PictureBox pictureBox3;
         private System.Windows.Forms.HScrollBar hScrollBar1;
         private System.Windows.Forms.Panel panel1;

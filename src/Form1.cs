@@ -506,7 +506,7 @@ namespace TestDataGridViewRowStyle
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void timer1s_Tick(object sender, EventArgs e)
+        private void timerProgress_Tick(object sender, EventArgs e)
         {
             if(thread_Led.IsAlive) thread_Led.Abort();
 
@@ -690,7 +690,7 @@ namespace TestDataGridViewRowStyle
             if (axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPaused)
             {
                 axWindowsMediaPlayer1.Ctlcontrols.pause();
-                timer100ms.Enabled = false;
+                timerProgress.Enabled = false;
             }
         }
 
@@ -699,7 +699,7 @@ namespace TestDataGridViewRowStyle
             if (axWindowsMediaPlayer1.playState != WMPLib.WMPPlayState.wmppsPlaying)
             {
                 axWindowsMediaPlayer1.Ctlcontrols.play();
-                timer100ms.Enabled = true;
+                timerProgress.Enabled = true;
             }
         }
 

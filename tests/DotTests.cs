@@ -50,7 +50,7 @@ public class DotTests
             Assert.NotNull(Ui.Get<PictureBox>(f, "pictureBox4").Image);
             Assert.False(Ui.Get<bool>(f, "Flag_siji"));
 
-            // while playing, timer1s_Tick runs the LEDs on a thread of their own, which must leave the controls to the UI thread
+            // while playing, timerProgress_Tick runs the LEDs on a thread of their own, which must leave the controls to the UI thread
             bool check = Control.CheckForIllegalCrossThreadCalls;
             Control.CheckForIllegalCrossThreadCalls = true;
             try

@@ -125,12 +125,12 @@ public class MainWindowTests
             AxWMPLib.AxWindowsMediaPlayer player = Ui.Get<AxWMPLib.AxWindowsMediaPlayer>(f, "axWindowsMediaPlayer1");
             Ui.Click(f, "button2_Click");
             Assert.Equal(WMPLib.WMPPlayState.wmppsPlaying, player.playState);
-            Ui.Click(f, "timer1s_Tick");
+            Ui.Click(f, "timerProgress_Tick");
             Assert.False(Ui.Get<Button>(f, "button2").Enabled);
             Assert.True(Ui.Get<Button>(f, "button4").Enabled);
             Ui.Click(f, "button4_Click");
             Assert.Equal(WMPLib.WMPPlayState.wmppsPaused, player.playState);
-            Ui.Click(f, "timer1s_Tick");
+            Ui.Click(f, "timerProgress_Tick");
             Assert.True(Ui.Get<Button>(f, "button2").Enabled);
         }
     }
