@@ -20,7 +20,7 @@ namespace TestDataGridViewRowStyle
         const string cfont = "宋体";
         int[] ratio = new int[] { 1, 1, 2, 5, 10, 20, 50, 100, 200, 500, 1000, 2000, 5000, 10000, 20000, 50000, 100000 };
         const int jiqi_geshu = 204;
-        string ext = "";
+        string fileName = "";
         int wheel = 0;
         int Order_HighLight = -1;
         double Pot_time = 0d;
@@ -362,16 +362,16 @@ namespace TestDataGridViewRowStyle
                     }
                 }
 
-                int iioch=0;
+                int rowSum=0;
                 if(wav.data2_M!=null)
                 for(i=0;i< wav.data2_M.GetLength(0);i++)
                 {
-                    iioch=0;
+                    rowSum=0;
                     for(ii=0;ii<wav.data2_M.GetLength(1);ii++)
                     {
-                        iioch += wav.data2_M[i, ii];
+                        rowSum += wav.data2_M[i, ii];
                     }
-                    if(iioch>0)
+                    if(rowSum>0)
                     {
                         double d9 = i/20.00;
                         Xs = (int)((d9 - d1) / d2);
@@ -624,10 +624,10 @@ namespace TestDataGridViewRowStyle
                     string file = "";
                     file = openFile.FileName;
                     wav.c_Path.Path_tv = file;
-                    ext = openFile.SafeFileName;
+                    fileName = openFile.SafeFileName;
                     wav.class_stru = (List<Class_Stru>)My_Base.My_File.FileRead(file);
-                    groupBox5.Text = ext;
-                    wav.c_Path.Name_tv = ext;
+                    groupBox5.Text = fileName;
+                    wav.c_Path.Name_tv = fileName;
 
                     Trig_tv_Play();
                 }
@@ -670,7 +670,7 @@ namespace TestDataGridViewRowStyle
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
                     file = openFile.FileName;
-                    ext = openFile.SafeFileName;
+                    fileName = openFile.SafeFileName;
                     Load_Wav(file);
 
 
@@ -709,7 +709,7 @@ namespace TestDataGridViewRowStyle
         /// 
         void Play_Led_Flash()
         {
-            int i, j, voltage;
+            int i, j, x;
             if (wav.data2_Flash == null) return;
             Bitmap mymap = new Bitmap(this.pictureBox4.Width, this.pictureBox4.Height);
             Graphics gr = Graphics.FromImage(mymap);
@@ -723,26 +723,26 @@ namespace TestDataGridViewRowStyle
                         for (i = 0; i < wav.data2_Flash.GetLength(1) - 4; i++)
                         {
                             Brush mybrush = new SolidBrush(Color.White);
-                            voltage = 10 * i+6*i;
+                            x = 10 * i+6*i;
                             if (wav.data2_Flash[j, i] >=1)
                             {
-                                gr.FillRectangle(mybrush, voltage, 58, 10, 10);	// 19.42/33.3=0.58
+                                gr.FillRectangle(mybrush, x, 58, 10, 10);	// 19.42/33.3=0.58
                             }
                             if (wav.data2_Flash[j, i] >= 3)
                             {
-                                gr.FillRectangle(mybrush, voltage, 46, 10, 10);	// 15.98/33.3=0.48
+                                gr.FillRectangle(mybrush, x, 46, 10, 10);	// 15.98/33.3=0.48
                             }
                             if (wav.data2_Flash[j, i] >= 5)
                             {
-                                gr.FillRectangle(mybrush, voltage, 34, 10, 10);	// 12.46/33.3=0.38
+                                gr.FillRectangle(mybrush, x, 34, 10, 10);	// 12.46/33.3=0.38
                             }
                             if (wav.data2_Flash[j, i] >= 7)
                             {
-                                gr.FillRectangle(mybrush, voltage, 22, 10, 10);	//  8.99/33.3=0.27
+                                gr.FillRectangle(mybrush, x, 22, 10, 10);	//  8.99/33.3=0.27
                             }
                             if (wav.data2_Flash[j, i] >= 9)
                             {
-                                gr.FillRectangle(mybrush, voltage, 10, 10, 10);	//  5.55/33.3=0.17
+                                gr.FillRectangle(mybrush, x, 10, 10, 10);	//  5.55/33.3=0.17
                             }
                         }
                         pictureBox4.Image = mymap;
@@ -879,9 +879,9 @@ namespace TestDataGridViewRowStyle
                 for (int i = 0; i < wav.class_stru.Count; i++)
                 {
                     string Tst = TypeChange.sec_time50ms(wav.class_stru[i].NO_);
-                    TreeNode tn1 = new TreeNode("T" + (i + 1).ToString("00") + " " + Tst + " M:" + wav.class_stru[i].Mode.ToString() +
+                    TreeNode node = new TreeNode("T" + (i + 1).ToString("00") + " " + Tst + " M:" + wav.class_stru[i].Mode.ToString() +
                         " H:" + wav.class_stru[i].Speed.ToString("00") + " A:" + (wav.class_stru[i].addr_start+1).ToString("") + "-" + (wav.class_stru[i].addr_end+1).ToString(""));
-                    this.tn1.Nodes.Add(tn1);
+                    this.tn1.Nodes.Add(node);
                 }
                 this.treeView1.ExpandAll();
                 this.contextMenuStrip1.Enabled = true;
@@ -942,11 +942,11 @@ namespace TestDataGridViewRowStyle
         void uart_down()
         {
             int i;
-            byte suoyin = 0;
+            byte sum = 0;
             int l2 = 0;
             int cnt = 0;
             byte[] ok = new byte[] { 0x5a, 0x5b, 0x38 };
-            int xxx = 0;
+            int percent = 0;
             Uart.Write(wav.data_Down, 0, 32);
             cnt = 32;
             this.Invoke((setText)delegate
@@ -965,10 +965,10 @@ namespace TestDataGridViewRowStyle
             {
                 Uart.Write(wav.data_Down, i, 1024);
                 cnt += 1024;
-                xxx = 100 * (i - 32) / (wav.data_Down.Length);
+                percent = 100 * (i - 32) / (wav.data_Down.Length);
                 this.Invoke((setText)delegate
                 {
-                    this.toolStripProgressBar3.Value = xxx;
+                    this.toolStripProgressBar3.Value = percent;
                     this.toolStripStatusLabel6.Text = "S:" + cnt.ToString();
                 });
                 Thread.Sleep(10);
@@ -981,11 +981,11 @@ namespace TestDataGridViewRowStyle
                 this.Invoke((setText)delegate { this.toolStripStatusLabel6.Text = "S:" + cnt.ToString(); });
             }
             Thread.Sleep(10);
-            suoyin = 0;
-            for (i = 0; i < wav.data_Down.Length; i++) suoyin += wav.data_Down[i];
-            ok[2] = suoyin;
+            sum = 0;
+            for (i = 0; i < wav.data_Down.Length; i++) sum += wav.data_Down[i];
+            ok[2] = sum;
             Uart.Write(ok, 0, 3);
-            this.Invoke((setText)delegate { this.toolStripStatusLabel8.Text = "   SUM=" + suoyin.ToString("X"); });
+            this.Invoke((setText)delegate { this.toolStripStatusLabel8.Text = "   SUM=" + sum.ToString("X"); });
             cnt += 3;
             this.Invoke((setText)delegate
             {
@@ -1008,10 +1008,10 @@ namespace TestDataGridViewRowStyle
             {
                 try
                 {
-                    if (wav.Down_File_Name.Length >= 16) ext = wav.Down_File_Name.Substring(0, 16); else ext = wav.Down_File_Name;
+                    if (wav.Down_File_Name.Length >= 16) fileName = wav.Down_File_Name.Substring(0, 16); else fileName = wav.Down_File_Name;
                     char[] a = new char[16];
-                    a = ext.ToCharArray();
-                    for (int i = 0; i < ext.Length; i++)
+                    a = fileName.ToCharArray();
+                    for (int i = 0; i < fileName.Length; i++)
                     {
                         wav.data_Down[i + 16] = (byte)a[i];
                     }
@@ -1269,7 +1269,7 @@ namespace TestDataGridViewRowStyle
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
                     file = openFile.FileName;
-                    ext = openFile.SafeFileName;
+                    fileName = openFile.SafeFileName;
                     Load_Wav(file);
 
                     wav.c_Path.Path_wav = file;
@@ -1294,10 +1294,10 @@ namespace TestDataGridViewRowStyle
                     string file = "";
                     file = openFile.FileName;
                     wav.c_Path.Path_tv = file;
-                    ext = openFile.SafeFileName;
+                    fileName = openFile.SafeFileName;
                     wav.class_stru = (List<Class_Stru>)My_Base.My_File.FileRead(file);
-                    groupBox5.Text = ext;
-                    wav.c_Path.Name_tv = ext;
+                    groupBox5.Text = fileName;
+                    wav.c_Path.Name_tv = fileName;
 
                     Trig_tv_Play();
                 }
