@@ -115,14 +115,12 @@ namespace TestDataGridViewRowStyle
             int bytePerSample = 0;
             Int16 outS = 0;
             bytePerSample = wav_para.BitsPerSample / 8;
-            int i8 = 0;
             for (int i = 0; i < x.Length - wav_para.NumChannels * 10; i += wav_para.NumChannels * bytePerSample)
             {
                 if (bytePerSample == 2) outS = (Int16)((x[i]) | (x[i + 1] << 8));
                 if (bytePerSample == 1) outS = (Int16)(x[i]);
                 list.Add(outS);
                 list_wavBu.Add(outS);
-                i8++;
             }
 		}
 		/// <summary>
@@ -142,7 +140,7 @@ namespace TestDataGridViewRowStyle
             for (i = 0; i < rate * PlayWidth; i++)
 			{
 				max = 1; min = 1;
-                i8 = (int)(i * ((double)list.Count / (double)rate / PlayWidth));
+                i8 = (int)(i * ((double)list.Count / rate / PlayWidth));
                 j = i8;
 				for (; j < i8 + len; j++)
                 {
@@ -154,7 +152,7 @@ namespace TestDataGridViewRowStyle
                 cur = (Int16)(0 - min / 500);
 
                 cur++;
-                listys.Add((Int16)(cur));
+                listys.Add(cur);
 
             }
 		}
