@@ -150,7 +150,7 @@ namespace TestDataGridViewRowStyle
 
         void SecChange_Is_Change()
         {
-            q_eve = ((double)wav.wav_para.secondInt2 / (double)ratio[SecChange] / 1000.0);        //0.10->0.01->0.001
+            q_eve = ((double)wav.wav_para.secondInt2 / ratio[SecChange] / 1000.0);        //0.10->0.01->0.001
             q_stime = 0d;
             wav mywav = new wav();
             mywav.yasuo_wav(wav.list_wavBu, ratio[SecChange], cWidth, wav.list_wavYs);
@@ -162,8 +162,7 @@ namespace TestDataGridViewRowStyle
 
         private void toolStripLabel1_Click(object sender, EventArgs e)
         {
-            wav mywav = new wav();
-            if ((SecChange >= 1) && (((double)wav.wav_para.secondInt2 / (double)ratio[SecChange] / 1000.0) >= 0.005))
+            if ((SecChange >= 1) && (((double)wav.wav_para.secondInt2 / ratio[SecChange] / 1000.0) >= 0.005))
             {
                 SecChange = SecChange + 1;
                 SecChange_Is_Change();
@@ -178,7 +177,6 @@ namespace TestDataGridViewRowStyle
 
         private void toolStripLabel3_Click(object sender, EventArgs e)
         {
-            wav mywav = new wav();
             if (SecChange >= 2)
             {
                 SecChange = SecChange - 1;
@@ -290,7 +288,7 @@ namespace TestDataGridViewRowStyle
 
         void huatu_zuobiao(double Red_cur_Time)
         {
-            int i, ii;
+            int i;
             double t;
             string t1_M="", t1_S, t1_ms;
             int step = 25, cur;
@@ -303,7 +301,7 @@ namespace TestDataGridViewRowStyle
             {
                 for (i = 0; i < Xlen; i += step)
                 {
-                    t = q_stime+(double)i * q_eve;
+                    t = q_stime+i * q_eve;
                     if ((int)t / 60 != 0) t1_M =((int)t / 60).ToString("0") + ":";
                     if (t1_M == "") t1_S = ((int)t % 60).ToString("0"); else t1_S = ((int)t % 60).ToString("00");
                     t1_ms = ((t - (int)t) * 100).ToString("00");
@@ -334,7 +332,7 @@ namespace TestDataGridViewRowStyle
         void huatu_Brush(int High_Light)
         {
             int i, ii;
-            int Xlen, Xs, Xl, Yu = 0, Yd = 0;
+            int Xlen, Xs, Xl;
             Xlen =cWidth;
             int Rect_Y=0, Rect_H=0;
             Bitmap mymap = new Bitmap(this.pictureBox3.Width, this.pictureBox3.Height);
@@ -548,8 +546,8 @@ namespace TestDataGridViewRowStyle
         {
             this.hScrollBar1_Value = this.hScrollBar1.Value;
             if (hScrollBar1_Value < 0) hScrollBar1_Value = 0;
-                q_stime = (double)this.hScrollBar1_Value / (double)(hScrollBar1.Maximum + 1) * wav.wav_para.secondInt2;
-            q_eve = (double)wav.wav_para.secondInt2 / (double)(hScrollBar1.Maximum + 1);
+                q_stime = (double)this.hScrollBar1_Value / (hScrollBar1.Maximum + 1) * wav.wav_para.secondInt2;
+            q_eve = (double)wav.wav_para.secondInt2 / (hScrollBar1.Maximum + 1);
         }
 
         private void toolStripLabel5_Click(object sender, EventArgs e)
@@ -621,8 +619,7 @@ namespace TestDataGridViewRowStyle
                 openFile.Filter = "tv(*.tv)|*.tv";
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
-                    string file = "";
-                    file = openFile.FileName;
+                    string file = openFile.FileName;
                     wav.c_Path.Path_tv = file;
                     fileName = openFile.SafeFileName;
                     wav.class_stru = (List<Class_Stru>)My_Base.My_File.FileRead(file);
@@ -646,8 +643,7 @@ namespace TestDataGridViewRowStyle
                 savefile.Filter = "tv(*.tv)|*.tv";
                 if (savefile.ShowDialog() == DialogResult.OK)
                 {
-                    string file = "";
-                    file = savefile.FileName;
+                    string file = savefile.FileName;
                     wav.c_Path.Path_tv = file;
                     groupBox5.Text = file.Substring(file.LastIndexOf("\\") + 1);
                     wav.c_Path.Name_tv = groupBox5.Text;
@@ -664,12 +660,11 @@ namespace TestDataGridViewRowStyle
         {
              try
             {
-                string file="";
                 OpenFileDialog openFile = new OpenFileDialog();
                 openFile.Filter = "wav(*.wav)|*.wav";
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
-                    file = openFile.FileName;
+                    string file = openFile.FileName;
                     fileName = openFile.SafeFileName;
                     Load_Wav(file);
 
@@ -782,7 +777,7 @@ namespace TestDataGridViewRowStyle
                 }
                 else
                 {
-                    Uart = new SerialPort(toolStripComboBox1.Text.ToString(), Convert.ToInt32(toolStripComboBox2.Text));
+                    Uart = new SerialPort(toolStripComboBox1.Text, Convert.ToInt32(toolStripComboBox2.Text));
                     Uart.WriteBufferSize = 4096;
                     Uart.ReadBufferSize = 4096;
                     Uart.Open();
@@ -795,7 +790,7 @@ namespace TestDataGridViewRowStyle
             }
             catch (System.Exception e1)
             {
-                MessageBox.Show(e1.ToString() ?? "");
+                MessageBox.Show(e1.ToString());
             }
         }
 
@@ -833,7 +828,7 @@ namespace TestDataGridViewRowStyle
                     if (i < 9) x = 16 * i; else x = 16 * i - 3;
                     Brush mybrush = new SolidBrush(Color.White);
                     System.Drawing.Font f1 = new System.Drawing.Font(cfont, 8, FontStyle.Regular);
-                    gr.DrawString((i + 1).ToString(), f1, mybrush, (float)x, 3);
+                    gr.DrawString((i + 1).ToString(), f1, mybrush, x, 3);
                 }
                 this.pictureBox5.Image = mymap;
             }
@@ -864,7 +859,7 @@ namespace TestDataGridViewRowStyle
                 {
                     if (len < wav.class_stru[i].addr_end) len = wav.class_stru[i].addr_end;
                 }
-                byte[,] tv = TypeChange.make_2arr(wav.class_stru, len+1);
+                TypeChange.make_2arr(wav.class_stru, len+1);
            }
             catch (System.Exception e)
             {
@@ -1009,8 +1004,7 @@ namespace TestDataGridViewRowStyle
                 try
                 {
                     if (wav.Down_File_Name.Length >= 16) fileName = wav.Down_File_Name.Substring(0, 16); else fileName = wav.Down_File_Name;
-                    char[] a = new char[16];
-                    a = fileName.ToCharArray();
+                    char[] a = fileName.ToCharArray();
                     for (int i = 0; i < fileName.Length; i++)
                     {
                         wav.data_Down[i + 16] = (byte)a[i];
@@ -1045,8 +1039,7 @@ namespace TestDataGridViewRowStyle
                     savefile.Filter = "tv(*.tv)|*.tv";	
                     if (savefile.ShowDialog() == DialogResult.OK)
                     {
-                        string file = "";
-                        file = savefile.FileName;
+                        string file = savefile.FileName;
                         wav.c_Path.Path_tv = file;
                         groupBox5.Text = file.Substring(file.LastIndexOf("\\") + 1);
                         wav.c_Path.Name_tv = groupBox5.Text;
@@ -1186,7 +1179,7 @@ namespace TestDataGridViewRowStyle
                         int x1 = s.IndexOf("(") + 3;
                         int x2 = s.IndexOf(")");
                         Comnumber = Convert.ToInt32(s.Substring(x1 + 1, x2 - x1 - 1));
-                        toolStripComboBox1.Items.Add(("COM" + Convert.ToInt32(Comnumber)));
+                        toolStripComboBox1.Items.Add(("COM" + Comnumber));
                         toolStripComboBox1.SelectedIndex = 0;
                     }
                 }
@@ -1263,12 +1256,11 @@ namespace TestDataGridViewRowStyle
         {
             try
             {
-                string file = "";
                 OpenFileDialog openFile = new OpenFileDialog();
                 openFile.Filter = "wav(*.wav)|*.wav";
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
-                    file = openFile.FileName;
+                    string file = openFile.FileName;
                     fileName = openFile.SafeFileName;
                     Load_Wav(file);
 
@@ -1291,8 +1283,7 @@ namespace TestDataGridViewRowStyle
                 openFile.Filter = "tv(*.tv)|*.tv";
                 if (openFile.ShowDialog() == DialogResult.OK)
                 {
-                    string file = "";
-                    file = openFile.FileName;
+                    string file = openFile.FileName;
                     wav.c_Path.Path_tv = file;
                     fileName = openFile.SafeFileName;
                     wav.class_stru = (List<Class_Stru>)My_Base.My_File.FileRead(file);
