@@ -140,7 +140,7 @@ namespace TestDataGridViewRowStyle
             mywav.GetWavProperty(Path);
             SecChange = 1;
             q_stime = 0.00d;
-            q_eve = (wav.wav_para.secondInt2 / 1000.00d);
+            q_eve = ((double)wav.wav_para.secondInt2 / cWidth);
             this.axWindowsMediaPlayer1.URL = Path;
             this.axWindowsMediaPlayer1.Ctlcontrols.stop();
             mywav.yasuo_wav(wav.list_wavBu, 1, cWidth, wav.list_wavYs);
@@ -150,7 +150,7 @@ namespace TestDataGridViewRowStyle
 
         void SecChange_Is_Change()
         {
-            q_eve = ((double)wav.wav_para.secondInt2 / ratio[SecChange] / 1000.0);        //0.10->0.01->0.001
+            q_eve = ((double)wav.wav_para.secondInt2 / ratio[SecChange] / cWidth);        //0.10->0.01->0.001
             q_stime = 0d;
             wav mywav = new wav();
             mywav.yasuo_wav(wav.list_wavBu, ratio[SecChange], cWidth, wav.list_wavYs);
@@ -162,7 +162,7 @@ namespace TestDataGridViewRowStyle
 
         private void toolStripLabel1_Click(object sender, EventArgs e)
         {
-            if ((SecChange >= 1) && (((double)wav.wav_para.secondInt2 / ratio[SecChange] / 1000.0) >= 0.005))
+            if ((SecChange >= 1) && (((double)wav.wav_para.secondInt2 / ratio[SecChange] / cWidth) >= 0.005))
             {
                 SecChange = SecChange + 1;
                 SecChange_Is_Change();
