@@ -976,7 +976,6 @@ namespace TestDataGridViewRowStyle
                 this.Invoke((setText)delegate { this.toolStripStatusLabel6.Text = "S:" + cnt.ToString(); });
             }
             Thread.Sleep(10);
-            sum = 0;
             for (i = 0; i < wav.data_Down.Length; i++) sum += wav.data_Down[i];
             ok[2] = sum;
             Uart.Write(ok, 0, 3);

@@ -271,7 +271,6 @@ namespace TestDataGridViewRowStyle
             {
                 data2[i, Match_cnt] = 5;
             }
-            col = 0;
             for (i = 0; i < jMaxIndex1; i++)
             {
                 for (col = 0; col < Match_cnt + 4; col++)
